@@ -1,0 +1,284 @@
+namespace H7618DK
+{
+	/// <summary>
+	/// RptH7618DK_Out の概要の説明です。
+	/// </summary>
+	[Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
+	public partial class RptH7618DK_Out : GrapeCity.ActiveReports.SectionReport
+	{
+		/// <summary>
+		/// The three page-level sections. Fields of these types exist only to hold controls placed
+		/// in them. Removing one removes that band from every page.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.PageHeader PageHeader;
+		private GrapeCity.ActiveReports.SectionReportModel.Detail Detail;
+		private GrapeCity.ActiveReports.SectionReportModel.PageFooter PageFooter;
+		/// <summary>
+		/// Page-header controls for the title, program identifier, version, sequence, date and the
+		/// current and total page numbers.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtHead;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label1;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label3;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label4;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtPGMID;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtVer;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtSEQ;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDATE;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtPage;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotalPage;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label5;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label6;
+		/// <summary>
+		/// Two nested grouping levels are declared: one pair for the supplier brand (Maker) and one
+		/// pair for the department (Bumon). Each header field has a matching footer field of the
+		/// same suffix, so any control added to one level should be paired at the other.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.GroupHeader GrpHMaker;
+		private GrapeCity.ActiveReports.SectionReportModel.GroupFooter GrpFMaker;
+		private GrapeCity.ActiveReports.SectionReportModel.GroupHeader GrpHBumon;
+		private GrapeCity.ActiveReports.SectionReportModel.GroupFooter GrpFBumon;
+		private GrapeCity.ActiveReports.SectionReportModel.Line Line4;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label21;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label22;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label7;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label2;
+		/// <summary>
+		/// Column heading labels for the fifteen quantity columns. They are declared in descending
+		/// pairs, but the numeric suffix, not the declaration order, ties each label to its column.
+		/// Keep the suffixes 01 to 15 aligned with the txtKosu, txtUkei and txt fields of the same
+		/// number.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_14;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_15;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_12;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_13;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_10;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_11;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_08;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_09;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_06;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_07;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_04;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_05;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_02;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_03;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblDKosu_01;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label25;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label26;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label27;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label28;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label29;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label30;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label31;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblF01;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblF02;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblF03;
+		/// <summary>
+		/// Fifteen quantity text boxes, one per column, numbered 01 to 15. The suffix is the only
+		/// link to the heading label and amount box for the same column, so renumbering one set
+		/// without the others misaligns the printed grid.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_01;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_02;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_03;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_04;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_05;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_06;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_07;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_08;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_09;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_10;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_11;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_12;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_13;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_14;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtKosu_15;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox TextBox16;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox TextBox17;
+		/// <summary>
+		/// Amount text boxes with the same 01 to 15 numbering as the quantity boxes. The extra _Z
+		/// and _T members sit outside the numbered range and hold figures that are not tied to a
+		/// single column.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_01;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_02;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_03;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_04;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_05;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_06;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_07;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_08;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_09;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_10;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_11;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_12;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_13;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_14;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_15;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_Z;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtUkei_T;
+		/// <summary>
+		/// A third 01 to 15 set, again with _Z and _T extras. The whole pattern is fifteen numbered
+		/// boxes plus two, which gives seventeen per set.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_01;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_02;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_03;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_04;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_05;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_06;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_07;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_08;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_09;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_10;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_11;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_12;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_13;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_14;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_15;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_Z;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_T;
+		/// <summary>
+		/// Labels for the chosen conditions in the header. Conditions 1 to 4 each have a caption
+		/// plus From, Kara and To labels, so a range prints as a start value, a separator and an
+		/// end value. The A, B and C labels each pair with an NM label for a code and its name.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblA;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblB;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1Kara;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1From;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1To;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblANM;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblBNM;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl12;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl13;
+		private GrapeCity.ActiveReports.SectionReportModel.Line Line1;
+		private GrapeCity.ActiveReports.SectionReportModel.Line Line2;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblMakerCD;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblMakerNM;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2Kara;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2From;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2To;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3Kara;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3From;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3To;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4Kara;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4From;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4To;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblC;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblCNM;
+		/// <summary>
+		/// Header labels for the quantity column headings, using the same 01 to 15 suffixes as
+		/// lblDKosu. The two label sets must stay in step if columns are added or reordered.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH01;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH12;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH13;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_14;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_15;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_12;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_13;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_10;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_11;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_08;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_09;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_06;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_07;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_04;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_05;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_02;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_03;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_01;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH11;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH10;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH09;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH08;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH07;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH05;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblH06;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblM02;
+		private GrapeCity.ActiveReports.SectionReportModel.Label lblM03;
+		/// <summary>
+		/// The M-prefixed sets mirror the unprefixed quantity, amount and total sets one for one.
+		/// This includes the 01 to 15 numbering and the _Z and _T extras, so every M box has an
+		/// unprefixed twin with the same suffix. Changes to column count or meaning must be made in
+		/// both families.
+		/// </summary>
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_01;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_02;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_03;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_04;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_05;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_06;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_07;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_08;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_09;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_10;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_11;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_12;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_13;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_14;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_15;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox TextBox18;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox TextBox19;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_01;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_02;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_03;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_04;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_05;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_06;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_07;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_08;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_09;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_10;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_11;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_12;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_13;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_14;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_15;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_Z;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_T;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_01;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_02;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_03;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_04;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_05;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_06;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_07;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_08;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_09;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_10;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_11;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_12;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_13;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_14;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_15;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_Z;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_T;
+		private GrapeCity.ActiveReports.SectionReportModel.Label Label10;
+		private GrapeCity.ActiveReports.SectionReportModel.Line Line3;
+
+        /// <summary>
+        /// Counters and state held as instance fields rather than locals. Their values therefore
+        /// persist for the life of this report object and carry from one section and page to the
+        /// next. They start at zero here, and mintMax also starts at zero by default because it has
+        /// no initializer. Nothing in these declarations resets them, so if the same instance is
+        /// run again, they start from wherever the last run left them.
+        /// </summary>
+        int mintI = 0;
+        int i = 0;
+
+        int mintMax;
+        /// <summary>
+        /// This field is null until something assigns it. Any code that reads it before an
+        /// assignment will get null.
+        /// </summary>
+        System.Data.DataRow RowM;
+
+	}
+}
