@@ -109,9 +109,8 @@ namespace H7618DK
 		private void Sub検索条件設定(DataTable dtbTitle, int intmax)
 		{
 			DataRow drwRow;                                                     // データロー転送用
-			// Rows are matched to labels by position, not by POSY or NAME: row 0 fills both label
-			// pairs 1 and 2, row 1 is never shown, and rows 2 and 3 fill pairs 3 and 4. The
-			// caller's row order therefore decides which condition lands on which label.
+			// Rows are matched to labels by position, not by POSY or NAME: row i fills label pair
+			// i + 1. The caller's row order therefore decides which condition lands on which label.
 			for (int i = 0; i <= intmax; i++) {
 				drwRow = dtbTitle.Rows[i];
 				switch (i) {
@@ -127,6 +126,8 @@ namespace H7618DK
 						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl1From).Visible = true;
 						lbl1.Text = Conversions.ToString(drwRow["NAME"]);
 						lbl1From.Text = Conversions.ToString(drwRow["FROM"]);
+						break;
+					case 1:
 						if (Conversions.ToInteger(drwRow["TOFLAG"]) == 1) {
 							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl2Kara).Visible = true;
 							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl2To).Visible = true;

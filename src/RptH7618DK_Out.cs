@@ -10,9 +10,9 @@ namespace H7618DK
 		/// The three page-level sections. Fields of these types exist only to hold controls placed
 		/// in them. Removing one removes that band from every page.
 		/// </summary>
-		private GrapeCity.ActiveReports.SectionReportModel.PageHeader PageHeader;
-		private GrapeCity.ActiveReports.SectionReportModel.Detail Detail;
-		private GrapeCity.ActiveReports.SectionReportModel.PageFooter PageFooter;
+		private GrapeCity.ActiveReports.SectionReportModel.PageHeader _PageHeader;
+		private GrapeCity.ActiveReports.SectionReportModel.Detail _Detail;
+		private GrapeCity.ActiveReports.SectionReportModel.PageFooter _PageFooter;
 		/// <summary>
 		/// Page-header controls for the title, program identifier, version, sequence, date and the
 		/// current and total page numbers.
@@ -35,9 +35,7 @@ namespace H7618DK
 		/// same suffix, so any control added to one level should be paired at the other.
 		/// </summary>
 		private GrapeCity.ActiveReports.SectionReportModel.GroupHeader GrpHMaker;
-		private GrapeCity.ActiveReports.SectionReportModel.GroupFooter GrpFMaker;
 		private GrapeCity.ActiveReports.SectionReportModel.GroupHeader GrpHBumon;
-		private GrapeCity.ActiveReports.SectionReportModel.GroupFooter GrpFBumon;
 		private GrapeCity.ActiveReports.SectionReportModel.Line Line4;
 		private GrapeCity.ActiveReports.SectionReportModel.Label Label21;
 		private GrapeCity.ActiveReports.SectionReportModel.Label Label22;
@@ -146,122 +144,12 @@ namespace H7618DK
 		/// </summary>
 		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1;
 		private GrapeCity.ActiveReports.SectionReportModel.Label lblA;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblB;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1Kara;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1From;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl1To;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblANM;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblBNM;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl12;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl13;
-		private GrapeCity.ActiveReports.SectionReportModel.Line Line1;
-		private GrapeCity.ActiveReports.SectionReportModel.Line Line2;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblMakerCD;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblMakerNM;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2Kara;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2From;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl2To;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3Kara;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3From;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl3To;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4Kara;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4From;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lbl4To;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblC;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblCNM;
-		/// <summary>
-		/// Header labels for the quantity column headings, using the same 01 to 15 suffixes as
-		/// lblDKosu. The two label sets must stay in step if columns are added or reordered.
-		/// </summary>
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH01;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH12;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH13;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_14;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_15;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_12;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_13;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_10;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_11;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_08;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_09;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_06;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_07;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_04;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_05;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_02;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_03;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblHKosu_01;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH11;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH10;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH09;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH08;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH07;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH05;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblH06;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblM02;
-		private GrapeCity.ActiveReports.SectionReportModel.Label lblM03;
-		/// <summary>
-		/// The M-prefixed sets mirror the unprefixed quantity, amount and total sets one for one.
-		/// This includes the 01 to 15 numbering and the _Z and _T extras, so every M box has an
-		/// unprefixed twin with the same suffix. Changes to column count or meaning must be made in
-		/// both families.
-		/// </summary>
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_01;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_02;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_03;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_04;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_05;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_06;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_07;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_08;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_09;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_10;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_11;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_12;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_13;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_14;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMKosu_15;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox TextBox18;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox TextBox19;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_01;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_02;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_03;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_04;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_05;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_06;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_07;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_08;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_09;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_10;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_11;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_12;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_13;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_14;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_15;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_Z;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_T;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_01;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_02;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_03;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_04;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_05;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_06;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_07;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_08;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_09;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_10;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_11;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_12;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_13;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_14;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_15;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_Z;
-		private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_T;
-		private GrapeCity.ActiveReports.SectionReportModel.Label Label10;
-		private GrapeCity.ActiveReports.SectionReportModel.Line Line3;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox _txtM_14;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox _txtM_15;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox _txtM_Z;
+		private GrapeCity.ActiveReports.SectionReportModel.TextBox _txtM_T;
+		private GrapeCity.ActiveReports.SectionReportModel.Label _Label10;
+		private GrapeCity.ActiveReports.SectionReportModel.Line _Line3;
 
         /// <summary>
         /// Counters and state held as instance fields rather than locals. Their values therefore
