@@ -14,7 +14,8 @@ namespace H7618DK
         public mFrmRptPrint()
         {
             Text = ModH7618DK_Main.gHeaderTitle;
-            WindowState = FormWindowState.Maximized;
+            ClientSize = new System.Drawing.Size(1180, 860);
+            StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(mviewer);
             Load += mFrmRptPrint_Load;
         }

@@ -38,8 +38,8 @@ namespace GrapeCity.ActiveReports
         public FieldCollection Fields { get; } = new FieldCollection();
         public List<SectionReportModel.Section> Sections { get; } = new List<SectionReportModel.Section>();
         public SectionDocument Document { get; private set; } = new SectionDocument();
-        // 用紙 (インチ): A4 横、余白 0.25
-        public float PageWidth = 11.69f, PageHeight = 8.27f, Margin = 0.25f;
+        // 用紙 (インチ): A4 横、余白 0.2
+        public float PageWidth = 11.69f, PageHeight = 8.27f, Margin = 0.2f;
 
         private Page mpage;
         private float msngY;
@@ -235,21 +235,25 @@ namespace GrapeCity.ActiveReports.Document.Section
         public SizeF Size;
         public List<PageItem> Items = new List<PageItem>();
 
-        // 1 ページの描画 (インチ単位、左上から)
+        // 1 ページの描画 (左上から、位置はインチを装置の画素へ換算)
         public void Draw(Graphics g)
         {
             GraphicsState state = g.Save();
-            g.PageUnit = GraphicsUnit.Inch;
+            g.PageUnit = GraphicsUnit.Pixel;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            using (Pen pen = new Pen(Color.Black, 0.01f)) {
+            float dx = g.DpiX, dy = g.DpiY;
+            using (Pen pen = new Pen(Color.Black, 1f)) {
                 foreach (PageItem item in Items) {
+                    RectangleF rect = new RectangleF(item.Bounds.X * dx, item.Bounds.Y * dy, item.Bounds.Width * dx, item.Bounds.Height * dy);
                     if (item.BackColor.A != 0) {
-                        using (Brush brush = new SolidBrush(item.BackColor)) g.FillRectangle(brush, item.Bounds);
+                        using (Brush brush = new SolidBrush(item.BackColor)) g.FillRectangle(brush, rect);
                     } else if (item.IsLine) {
-                        g.DrawLine(pen, item.Bounds.Left, item.Bounds.Top, item.Bounds.Right, item.Bounds.Bottom);
+                        g.DrawLine(pen, rect.Left, rect.Top, rect.Right, rect.Bottom);
                     } else if (!string.IsNullOrEmpty(item.Text)) {
-                        StringFormat format = new StringFormat { Alignment = (StringAlignment)item.Alignment, Trimming = StringTrimming.None, FormatFlags = StringFormatFlags.NoWrap };
-                        g.DrawString(item.Text, item.Font, Brushes.Black, item.Bounds, format);
+                        StringFormat format = new StringFormat { Alignment = (StringAlignment)item.Alignment, FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip };
+                        using (Font font = new Font(item.Font.FontFamily, item.Font.SizeInPoints * dy / 72f, item.Font.Style, GraphicsUnit.Pixel)) {
+                            g.DrawString(item.Text, font, Brushes.Black, rect, format);
+                        }
                     }
                 }
             }
@@ -321,15 +325,14 @@ namespace GrapeCity.ActiveReports.Viewer.Win
             if (mdoc == null) {
                 return;
             }
-            float sngY = 0.1f;
-            e.Graphics.PageUnit = GraphicsUnit.Inch;
+            float sngY = 10f;
             foreach (Page page in mdoc.Pages) {
                 GraphicsState state = e.Graphics.Save();
-                e.Graphics.TranslateTransform(AutoScrollPosition.X / e.Graphics.DpiX + 0.1f, AutoScrollPosition.Y / e.Graphics.DpiY + sngY);
-                e.Graphics.FillRectangle(Brushes.White, 0, 0, page.Size.Width, page.Size.Height);
+                e.Graphics.TranslateTransform(AutoScrollPosition.X + 10f, AutoScrollPosition.Y + sngY);
+                e.Graphics.FillRectangle(Brushes.White, 0, 0, page.Size.Width * e.Graphics.DpiX, page.Size.Height * e.Graphics.DpiY);
                 page.Draw(e.Graphics);
                 e.Graphics.Restore(state);
-                sngY += page.Size.Height + 0.2f;
+                sngY += (page.Size.Height + 0.2f) * e.Graphics.DpiY;
             }
         }
     }

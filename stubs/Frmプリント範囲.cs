@@ -276,13 +276,14 @@ namespace Frmプリント範囲
             Frmプリント範囲_Disp_New_Go?.Invoke();
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            base.OnKeyDown(e);
-            if (e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F12) {
-                e.Handled = true;
-                subFkey_Out(e.KeyCode - Keys.F1 + 1 + (e.Shift ? 12 : 0));
+            Keys key = keyData & Keys.KeyCode;
+            if (key >= Keys.F1 && key <= Keys.F12) {
+                subFkey_Out(key - Keys.F1 + 1 + ((keyData & Keys.Shift) != 0 ? 12 : 0));
+                return true;
             }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void subFkey_Out(int intKey)

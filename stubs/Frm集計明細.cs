@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Npgsql;
@@ -69,20 +68,13 @@ namespace Frm集計明細
             base.OnShown(e);
             gblnCancel = false;
             gudtOutTable_1 = new DataTable();
-            try {
-                mcmd = fncSQL_作成();
-                Task task = Task.Run(() => new NpgsqlDataAdapter(mcmd).Fill(gudtOutTable_1));
-                while (!task.IsCompleted) {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
+            mcmd = fncSQL_作成();
+            Task.Run(() => new NpgsqlDataAdapter(mcmd).Fill(gudtOutTable_1)).ContinueWith(task => BeginInvoke(new Action(() => {
                 gblnCancel |= task.IsFaulted;
-            } catch (Exception) {
-                gblnCancel = true;
-            }
-            mcmd?.Dispose();
-            mcmd = null;
-            Close();
+                mcmd.Dispose();
+                mcmd = null;
+                Close();
+            })));
         }
 
         private NpgsqlCommand fncSQL_作成()
