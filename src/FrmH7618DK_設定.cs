@@ -17,7 +17,7 @@ namespace H7618DK
         {
             Text = "設定";
             ClientSize = new System.Drawing.Size(324, 80);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Button btnOK = new Button { Text = "OK", Left = 156, Top = 46, DialogResult = DialogResult.OK };
             Button btnCancel = new Button { Text = "キャンセル", Left = 237, Top = 46, DialogResult = DialogResult.Cancel };
             btnOK.Click += btnOK_Click;

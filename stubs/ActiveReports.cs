@@ -259,6 +259,18 @@ namespace GrapeCity.ActiveReports.Document.Section
             }
             g.Restore(state);
         }
+
+        // 画像へ描画 (印刷・PDF 用)
+        public Bitmap ToBitmap(int intDpi)
+        {
+            Bitmap bmp = new Bitmap((int)(Size.Width * intDpi), (int)(Size.Height * intDpi));
+            bmp.SetResolution(intDpi, intDpi);
+            using (Graphics g = Graphics.FromImage(bmp)) {
+                g.Clear(Color.White);
+                Draw(g);
+            }
+            return bmp;
+        }
     }
 }
 
@@ -283,7 +295,13 @@ namespace GrapeCity.ActiveReports.Document
                 }
                 int intPage = 0;
                 doc.PrintPage += (s, e) => {
-                    Pages[intPage++].Draw(e.Graphics);
+                    // 用紙に収まる大きさで (1/100 インチ単位)
+                    Page page = Pages[intPage++];
+                    float sngScale = Math.Min(e.PageBounds.Width / (page.Size.Width * 100f), e.PageBounds.Height / (page.Size.Height * 100f));
+                    using (Bitmap bmp = page.ToBitmap(150)) {
+                        e.Graphics.PageUnit = GraphicsUnit.Display;
+                        e.Graphics.DrawImage(bmp, 0f, 0f, page.Size.Width * 100f * sngScale, page.Size.Height * 100f * sngScale);
+                    }
                     e.HasMorePages = intPage < Pages.Count;
                 };
                 if (Pages.Count > 0) {
@@ -347,13 +365,8 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
         {
             using (PdfSharp.Pdf.PdfDocument pdf = new PdfSharp.Pdf.PdfDocument()) {
                 foreach (Page page in document.Pages) {
-                    using (Bitmap bmp = new Bitmap((int)(page.Size.Width * 150), (int)(page.Size.Height * 150)))
+                    using (Bitmap bmp = page.ToBitmap(150))
                     using (MemoryStream ms = new MemoryStream()) {
-                        bmp.SetResolution(150, 150);
-                        using (Graphics g = Graphics.FromImage(bmp)) {
-                            g.Clear(Color.White);
-                            page.Draw(g);
-                        }
                         bmp.Save(ms, ImageFormat.Png);
                         ms.Position = 0;
                         PdfSharp.Pdf.PdfPage pdfPage = pdf.AddPage();

@@ -50,6 +50,7 @@ namespace cntFP
         public event Action<int> mFkey_Click;
 
         private readonly Button[] mbtnKey = new Button[25];
+        private bool[] mblnFkey;
         private readonly Label mlblMsg = new Label { Dock = DockStyle.Top, Height = 20, ForeColor = Color.Red };
         private readonly ProgressBar mpbr = new ProgressBar { Dock = DockStyle.Top, Height = 10 };
 
@@ -75,6 +76,7 @@ namespace cntFP
             mcntFPcolFColor = new Color[25];
             mcntFPstrMsg = "";
             mcntFPintPbar = new int[2];
+            mblnFkey = null;
         }
 
         // 1:キー 5:メッセージ 6:プログレスバー
@@ -87,7 +89,7 @@ namespace cntFP
                         mbtnKey[intN].BackColor = mcntFPcolBColor[intN];
                         mbtnKey[intN].ForeColor = mcntFPcolFColor[intN];
                         mbtnKey[intN].Visible = !string.IsNullOrEmpty(mcntFPstrB_NAME[intN]);
-                        mbtnKey[intN].Enabled = mcntFPintF_FUNC[intN];
+                        mbtnKey[intN].Enabled = mblnFkey != null ? mblnFkey[intN] : mcntFPintF_FUNC[intN];
                     }
                     break;
                 case 5:
@@ -105,6 +107,7 @@ namespace cntFP
         // ファンクションキーの使用可否
         public void subFkey_Set(bool[] blnFkey)
         {
+            mblnFkey = blnFkey;
             for (int intN = 1; intN <= 24; intN++) {
                 mbtnKey[intN].Enabled = blnFkey[intN];
             }

@@ -68,6 +68,8 @@ namespace H7618DK.Tests
             Exception error = null;
             ManualResetEvent done = new ManualResetEvent(false);
             mqueue.Add(() => {
+                ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
+                Application.ThreadException += handler;
                 try {
                     typeof(ModH7618DK_Main).TypeInitializer.Invoke(null, null);
                     mFrmH7618DK main = new mFrmH7618DK();
@@ -80,11 +82,11 @@ namespace H7618DK.Tests
                         }
                         Call(main, "gFrmプリント範囲_Out", 1);
                     }));
-                    Application.ThreadException += (s, e) => { error = error ?? e.Exception; };
                     Application.Run(main);
                 } catch (Exception ex) {
                     error = error ?? ex;
                 } finally {
+                    Application.ThreadException -= handler;
                     done.Set();
                 }
             });
