@@ -9,7 +9,7 @@ apt-get install -y -qq mono-complete xvfb libgdiplus fonts-ipafont-gothic postgr
 pg_ctlcluster 15 main start 2>/dev/null || true
 # a virtual printer for F6 (its PDF lands in ~/PDF)
 pgrep -x cupsd >/dev/null || cupsd
-sleep 1
+for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
 lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 lpadmin -d PDF
 if [ -z "${DISPLAY:-}" ]; then
