@@ -78,6 +78,9 @@ namespace GrapeCity.ActiveReports
             for (int intL = headers.Count - 1; prevKeys != null && intL >= 0; intL--) {
                 PrintSection(footers[intL]);
             }
+            if (prevKeys == null) {
+                StartPage();
+            }
             EndPage();
             foreach (PageItem item in Document.Pages.SelectMany(p => p.Items).Where(i => i.IsPageTotal)) {
                 item.Text = Document.Pages.Count.ToString();
@@ -93,13 +96,19 @@ namespace GrapeCity.ActiveReports
         private void PrintSection(SectionReportModel.Section section)
         {
             if (mpage == null || msngY + section.Height > PageHeight - Margin - (Sections.OfType<PageFooter>().FirstOrDefault()?.Height ?? 0f)) {
-                EndPage();
-                mpage = new Page { Size = new SizeF(PageWidth, PageHeight) };
-                mintPageNo++;
-                msngY = Margin;
-                Lay(Sections.OfType<PageHeader>().FirstOrDefault());
+                StartPage();
             }
             Lay(section);
+        }
+
+        // 新しいページ (ページヘッダーから)
+        private void StartPage()
+        {
+            EndPage();
+            mpage = new Page { Size = new SizeF(PageWidth, PageHeight) };
+            mintPageNo++;
+            msngY = Margin;
+            Lay(Sections.OfType<PageHeader>().FirstOrDefault());
         }
 
         private void EndPage()
@@ -295,9 +304,10 @@ namespace GrapeCity.ActiveReports.Document
                 }
                 int intPage = 0;
                 doc.PrintPage += (s, e) => {
-                    // 用紙に収まる大きさで (1/100 インチ単位)
+                    // 横向きの用紙に収まる大きさで (1/100 インチ単位、Mono の PageBounds は縦向きのまま)
                     Page page = Pages[intPage++];
-                    float sngScale = Math.Min(e.PageBounds.Width / (page.Size.Width * 100f), e.PageBounds.Height / (page.Size.Height * 100f));
+                    float sngLong = Math.Max(e.PageBounds.Width, e.PageBounds.Height), sngShort = Math.Min(e.PageBounds.Width, e.PageBounds.Height);
+                    float sngScale = Math.Min(sngLong / (page.Size.Width * 100f), sngShort / (page.Size.Height * 100f));
                     using (Bitmap bmp = page.ToBitmap(150)) {
                         e.Graphics.PageUnit = GraphicsUnit.Display;
                         e.Graphics.DrawImage(bmp, 0f, 0f, page.Size.Width * 100f * sngScale, page.Size.Height * 100f * sngScale);

@@ -289,7 +289,21 @@ namespace Frmプリント範囲
         private void subFkey_Out(int intKey)
         {
             if (Fkey[intKey]) {
+                if (intKey == 13) {
+                    sub担当者_Input();
+                }
                 Frmプリント範囲_Out?.Invoke(intKey);
+            }
+        }
+
+        // 担当者の変更 (0-99999 の数値のみ、それ以外は元のまま)
+        private void sub担当者_Input()
+        {
+            string strAns = Interaction.InputBox("担当者を入力してください。(0-99999)", "担当者", Strings.Format(glngIni担当者, "00000"));
+            if (long.TryParse(strAns, out long lngCd) && lngCd >= 0 && lngCd <= 99999) {
+                glngIni担当者 = lngCd;
+                CntHP.mcntHP_NAME[8] = Strings.Format(lngCd, "00000");
+                CntHP.mcntHP_Disp();
             }
         }
 

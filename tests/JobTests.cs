@@ -301,6 +301,36 @@ namespace H7618DK.Tests
         }
 
         [Fact]
+        public void F7_with_no_row_left_writes_a_one_page_pdf()
+        {
+            Run(main => {
+                File.Delete(Path.Combine(mstrOut, "empty.pdf"));
+                Answer("empty.pdf");
+                Call(main, "gFrmプリント範囲_Out", 7);
+                string strPdf = Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(mstrOut, "empty.pdf")));
+                Assert.Contains("/Count 1", strPdf);
+            });
+        }
+
+        [Fact]
+        public void Shift_F1_sets_the_staff_that_F1_saves_and_keeps_it_on_a_non_number()
+        {
+            Frmプリント範囲.mFrmプリント範囲 frm = null;
+            Action<string> staff = strAnswer => {
+                OnDialog<Form>(box => { box.Controls.OfType<TextBox>().First().Text = strAnswer; ((Button)box.AcceptButton).PerformClick(); }, "Form");
+                Call(frm, "subFkey_Out", 13);
+            };
+            Run(main => {
+                frm = ModH7618DK_Main.gFrmプリント範囲;
+                staff("123");
+                Assert.Equal("00123", frm.CntHP.mcntHP_NAME[8]);
+                staff("abc");
+                Assert.Equal("00123", frm.CntHP.mcntHP_NAME[8]);
+            });
+            Assert.Contains("<Xml担当者>00123</Xml担当者>", File.ReadAllText(Path.Combine(IniDir, "初期設定.xml")));
+        }
+
+        [Fact]
         public void Shift_F5_saves_the_chosen_printer_and_the_next_start_reads_it()
         {
             Run(main => {
