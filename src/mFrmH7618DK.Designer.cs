@@ -1830,7 +1830,7 @@ namespace H7618DK
                 frm.CntFP.mcntFPintPbar[1] = 13;
                 frm.CntFP.cntsubFP_Disp(6);
                 frm.CntFP.Refresh();
-                mdecRec_Cnt = ModH7618DK_Main.gdtbTenpoC.Rows.Count;
+                mdecRec_Cnt = ModH7618DK_Main.gdtbMain.Rows.Count;
                 if (mdecRec_Cnt == 0) {
                     if (ModH7618DK_Main.gobjCommDB.FncGET_MSG(15, 15)) {
                         Interaction.MsgBox(ModH7618DK_Main.gobjCommDB.mstrMsg_1, MsgBoxStyle.OkOnly);

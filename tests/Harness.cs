@@ -126,6 +126,18 @@ namespace H7618DK.Tests
             timer.Start();
         }
 
+        // The text of the next message box the job shows (read once it has closed it).
+        public static Func<string> MessageBoxText()
+        {
+            string strShown = null;
+            OnDialog<Form>(box => {
+                strShown = string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                box.Close();
+            }, "MessageBoxForm");
+            return () => strShown;
+        }
+
         // The message the program shows on the function-key panel, or in a message box it answers here.
         public static string PanelMessage => ModH7618DK_Main.gFrmプリント範囲.CntFP.mcntFPstrMsg;
 

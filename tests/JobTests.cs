@@ -168,7 +168,7 @@ namespace H7618DK.Tests
                 frm.txt仕入先To.Text = "30";
                 lines = Csv(main);
                 Assert.Equal(new[] { "A-002", "B-001" }, lines.Skip(5).Select(l => l.Split(',')[5]));
-                frm.txt年月日From.Text = "2026/11/01";
+                frm.txt年月日From.Text = "2026/10/01";
                 frm.txt年月日To.Text = "2026/11/30";
                 Assert.DoesNotContain(Csv(main), l => l.Contains("B-001"));
             });
@@ -180,7 +180,7 @@ namespace H7618DK.Tests
             Run(main => {
                 Frmプリント範囲.mFrmプリント範囲 frm = ModH7618DK_Main.gFrmプリント範囲;
                 SelectAll(main);
-                frm.txt部門To.Text = "5";
+                frm.txt部門To.Text = "30";
                 frm.txt部門From.Text = "50";
                 Assert.True(frm.mblnERR_On);
                 Assert.StartsWith("部門を設定してください", PanelMessage);
@@ -201,14 +201,9 @@ namespace H7618DK.Tests
                 Call(main, "gFrmプリント範囲_Out", 8);
                 Assert.Equal(Msg(23), PanelMessage);
                 for (int intI = 0; intI < 3; intI++) frm.gFrm店舗選択.mudtTENPO_SET[intI].blnTSEL = false;
-                string strShown = null;
-                OnDialog<Form>(box => {
-                    strShown = string.Join("|", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
-                    box.Close();
-                }, "MessageBoxForm");
+                Func<string> shown = MessageBoxText();
                 Call(main, "gFrmプリント範囲_Out", 8);
-                Assert.Contains(Msg(15), strShown);
+                Assert.Contains(Msg(15), shown());
             });
         }
 
@@ -301,14 +296,15 @@ namespace H7618DK.Tests
         }
 
         [Fact]
-        public void F7_with_no_row_left_writes_a_one_page_pdf()
+        public void F7_with_stores_but_no_row_left_shows_the_no_data_message_and_writes_no_pdf()
         {
             Run(main => {
                 File.Delete(Path.Combine(mstrOut, "empty.pdf"));
                 Answer("empty.pdf");
+                Func<string> shown = MessageBoxText();
                 Call(main, "gFrmプリント範囲_Out", 7);
-                string strPdf = Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(mstrOut, "empty.pdf")));
-                Assert.Contains("/Count 1", strPdf);
+                Assert.Contains(Msg(15), shown());
+                Assert.False(File.Exists(Path.Combine(mstrOut, "empty.pdf")));
             });
         }
 
