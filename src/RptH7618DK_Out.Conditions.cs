@@ -35,13 +35,13 @@ namespace H7618DK
 							drwRow = dtbTitle.NewRow();
 							drwRow["POSY"] = T_ItemSet[i].mintPosY;                                      // Ｙ座標
 							drwRow["NAME"] = Strings.Replace(T_ItemSet[i].mstrName, "*", "");            // ラベル名称
-							drwRow["FROM"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt日付From).Text;             // FROM
+							drwRow["FROM"] = ModH7618DK_Main.gFrmプリント範囲.txt日付From.Text;             // FROM
 							// TO and TOFLAG are set only when the date-To box is visible.
 							// Otherwise TOFLAG stays unset, and Sub検索条件設定 converts it with
 							// Conversions.ToInteger, so that column must accept a missing value as
 							// not 1.
-							if (((System.Windows.Forms.Control)ModH7618DK_Main.gFrmプリント範囲.txt日付To).Visible) {
-								drwRow["TO"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt日付To).Text;               // TO
+							if (ModH7618DK_Main.gFrmプリント範囲.txt日付To.Visible) {
+								drwRow["TO"] = ModH7618DK_Main.gFrmプリント範囲.txt日付To.Text;               // TO
 								drwRow["TOFLAG"] = 1;
 							}
 							dtbTitle.Rows.Add(drwRow);
@@ -54,8 +54,8 @@ namespace H7618DK
 						drwRow = dtbTitle.NewRow();
 						drwRow["POSY"] = T_ItemSet[i].mintPosY;                                      // Ｙ座標
 						drwRow["NAME"] = Strings.Replace(T_ItemSet[i].mstrName, "*", "");            // ラベル名称
-						drwRow["FROM"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt部門From).Text;             // FROM
-						drwRow["TO"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt部門To).Text;                 // TO
+						drwRow["FROM"] = ModH7618DK_Main.gFrmプリント範囲.txt部門From.Text;             // FROM
+						drwRow["TO"] = ModH7618DK_Main.gFrmプリント範囲.txt部門To.Text;                 // TO
 						drwRow["TOFLAG"] = T_ItemSet[i].mintToTxtFlag;
 						dtbTitle.Rows.Add(drwRow);
 						break;
@@ -66,8 +66,8 @@ namespace H7618DK
 							drwRow = dtbTitle.NewRow();
 							drwRow["POSY"] = T_ItemSet[i].mintPosY;                                      // Ｙ座標
 							drwRow["NAME"] = Strings.Replace(T_ItemSet[i].mstrName, "*", "");            // ラベル名称
-							drwRow["FROM"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt仕入先From).Text;          // FROM
-							drwRow["TO"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt仕入先To).Text;              // TO
+							drwRow["FROM"] = ModH7618DK_Main.gFrmプリント範囲.txt仕入先From.Text;          // FROM
+							drwRow["TO"] = ModH7618DK_Main.gFrmプリント範囲.txt仕入先To.Text;              // TO
 							drwRow["TOFLAG"] = T_ItemSet[i].mintToTxtFlag;
 							dtbTitle.Rows.Add(drwRow);
 						}
@@ -91,8 +91,8 @@ namespace H7618DK
 							drwRow = dtbTitle.NewRow();
 							drwRow["POSY"] = T_ItemSet[i].mintPosY;                                                  // Ｙ座標
 							drwRow["NAME"] = Strings.Replace(T_ItemSet[i].mstrName, "*", "");                        // ラベル名称
-							drwRow["FROM"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt年月日From).Text;          // FROM
-							drwRow["TO"] = ((System.Windows.Forms.TextBox)ModH7618DK_Main.gFrmプリント範囲.txt年月日To).Text;              // TO
+							drwRow["FROM"] = ModH7618DK_Main.gFrmプリント範囲.txt年月日From.Text;          // FROM
+							drwRow["TO"] = ModH7618DK_Main.gFrmプリント範囲.txt年月日To.Text;              // TO
 							drwRow["TOFLAG"] = T_ItemSet[i].mintToTxtFlag;
 							dtbTitle.Rows.Add(drwRow);
 						}
@@ -118,45 +118,45 @@ namespace H7618DK
 						// The Kara and To labels are made visible only when TOFLAG is 1, so a
 						// condition with no upper bound prints just its name and FROM value.
 						if (Conversions.ToInteger(drwRow["TOFLAG"]) == 1) {
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl1Kara).Visible = true;
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl1To).Visible = true;
+							lbl1Kara.Visible = true;
+							lbl1To.Visible = true;
 							lbl1To.Text = Conversions.ToString(drwRow["TO"]);
 						}
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl1).Visible = true;
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl1From).Visible = true;
+						lbl1.Visible = true;
+						lbl1From.Visible = true;
 						lbl1.Text = Conversions.ToString(drwRow["NAME"]);
 						lbl1From.Text = Conversions.ToString(drwRow["FROM"]);
 						break;
 					case 1:
 						if (Conversions.ToInteger(drwRow["TOFLAG"]) == 1) {
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl2Kara).Visible = true;
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl2To).Visible = true;
+							lbl2Kara.Visible = true;
+							lbl2To.Visible = true;
 							lbl2To.Text = Conversions.ToString(drwRow["TO"]);
 						}
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl2).Visible = true;
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl2From).Visible = true;
+						lbl2.Visible = true;
+						lbl2From.Visible = true;
 						lbl2.Text = Conversions.ToString(drwRow["NAME"]);
 						lbl2From.Text = Conversions.ToString(drwRow["FROM"]);
 						break;
 					case 2:
 						if (Conversions.ToInteger(drwRow["TOFLAG"]) == 1) {
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl3Kara).Visible = true;
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl3To).Visible = true;
+							lbl3Kara.Visible = true;
+							lbl3To.Visible = true;
 							lbl3To.Text = Conversions.ToString(drwRow["TO"]);
 						}
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl3).Visible = true;
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl3From).Visible = true;
+						lbl3.Visible = true;
+						lbl3From.Visible = true;
 						lbl3.Text = Conversions.ToString(drwRow["NAME"]);
 						lbl3From.Text = Conversions.ToString(drwRow["FROM"]);
 						break;
 					case 3:
 						if (Conversions.ToInteger(drwRow["TOFLAG"]) == 1) {
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl4Kara).Visible = true;
-							((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl4To).Visible = true;
+							lbl4Kara.Visible = true;
+							lbl4To.Visible = true;
 							lbl4To.Text = Conversions.ToString(drwRow["TO"]);
 						}
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl4).Visible = true;
-						((GrapeCity.ActiveReports.SectionReportModel.ARControl)lbl4From).Visible = true;
+						lbl4.Visible = true;
+						lbl4From.Visible = true;
 						lbl4.Text = Conversions.ToString(drwRow["NAME"]);
 						lbl4From.Text = Conversions.ToString(drwRow["FROM"]);
 						break;
