@@ -115,7 +115,7 @@ namespace H7618DK
             // unshaded shading.
             mintI = 0;
 
-            i = 0;
+            mintDetailCnt = 0;
 
             this.Fields["PGMID"].Value = ModH7618DK_Main.gstrPGMID;
             this.Fields["VER"].Value = ModH7618DK_Main.gstrVER;
@@ -189,12 +189,12 @@ namespace H7618DK
         }
 
         /// <summary>
-        /// Alternates shading by row parity; i is reset by both group footers, so each group starts
-        /// afresh.
+        /// Alternates shading by row parity; mintDetailCnt is reset by both group footers, so each group
+        /// starts afresh.
         /// </summary>
         private void Detail_Format(object sender, System.EventArgs e)
         {
-            if (i % 2 == 0)
+            if (mintDetailCnt % 2 == 0)
             {
                 this.Detail.BackColor = System.Drawing.Color.Transparent;
             }
@@ -203,7 +203,7 @@ namespace H7618DK
                 this.Detail.BackColor = System.Drawing.Color.WhiteSmoke;
             }
 
-            i = i + 1;
+            mintDetailCnt = mintDetailCnt + 1;
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace H7618DK
 
             // Restarts the row shading so the first detail row of the next department is always
             // transparent.
-            i = 0;
+            mintDetailCnt = 0;
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace H7618DK
 
             // Resets the shading counter again, so the next maker also starts on a transparent
             // row.
-            i = 0;
+            mintDetailCnt = 0;
         }
 
         void subヘッダー項目設定処理()

@@ -272,24 +272,24 @@ namespace H7618DK
 		{
 			// 【　ＭＯＤ－１　】
 			System.Data.DataTable tmpdt;
-			System.Data.DataTable dtbTilet = new System.Data.DataTable();
+			System.Data.DataTable dtbTitle = new System.Data.DataTable();
 			string strSort = " POSY ";
 			int i = 0;
 
 			// 条件値格納用テーブルを新規作成
-			subdtbTilet_New_Set(ref dtbTilet);
+			subdtbTitle_New_Set(ref dtbTitle);
 			// 検索条件格納処理
 			i = -1;
 
 			// i starts at -1 and is passed by ref, so after this call it holds whatever value
 			// Sub検索条件格納 leaves in it, and that value is passed on to Sub検索条件設定.
-			Sub検索条件格納(ref dtbTilet, ref i);
+			Sub検索条件格納(ref dtbTitle, ref i);
 
 			// ============================
-			DataView dv = dtbTilet.DefaultView;
+			DataView dv = dtbTitle.DefaultView;
 			// Clone copies only the columns, so tmpdt starts empty and receives the rows one by
 			// one in sorted order.
-			tmpdt = dtbTilet.Clone();
+			tmpdt = dtbTitle.Clone();
 
 
 			// The view is sorted by POSY, so the conditions are printed in order of their print
@@ -304,13 +304,13 @@ namespace H7618DK
 
 			// The unsorted rows are discarded, and the reference is then pointed at the sorted
 			// copy.
-			dtbTilet.Clear();
-			dtbTilet = tmpdt;
+			dtbTitle.Clear();
+			dtbTitle = tmpdt;
 			// ============================
 			// 条件値印刷用分割
-			Sub検索条件設定(dtbTilet, i);
+			Sub検索条件設定(dtbTitle, i);
 			//==============================
-			dtbTilet = null;
+			dtbTitle = null;
 
 			//【　ＭＯＤーＥＮＤ　】
 
@@ -412,7 +412,7 @@ namespace H7618DK
 		/// yet, because adding a column name that already exists throws; Clear removes only the
 		/// rows.
 		/// </summary>
-		private void subdtbTilet_New_Set(ref System.Data.DataTable dtbtitle)
+		private void subdtbTitle_New_Set(ref System.Data.DataTable dtbtitle)
 		{
 
 			dtbtitle.Clear();

@@ -11,7 +11,7 @@ namespace H7618DK
 			//
 			mintI = 0;
 			
-			i = 0;
+			mintDetailCnt = 0;
 			// The row count is taken once, here; rows added to gdtbMain after construction are not
 			// counted.
 			mintMax = ModH7618DK_Main.gdtbMain.Rows.Count;

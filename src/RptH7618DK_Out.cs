@@ -159,7 +159,7 @@ namespace H7618DK
         /// run again, they start from wherever the last run left them.
         /// </summary>
         int mintI = 0;
-        int i = 0;
+        int mintDetailCnt = 0;
 
         int mintMax;
         /// <summary>
