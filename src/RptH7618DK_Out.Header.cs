@@ -111,11 +111,10 @@ namespace H7618DK
 			txtMUkei_14.Visible = false;
 			txtMUkei_15.Visible = false;
 			// 合計を表示時に出力件数分出力するための対応
-			int i = 0;
 			// Only the first 15 rows get a column, because the layout has exactly 15 column slots;
 			// rows from index 15 on match no case and are not shown. With zero rows every column
 			// stays hidden.
-			for (int wRow = i; wRow <= ModH7618DK_Main.gdtbTenpoC.Rows.Count - 1; wRow++)
+			for (int wRow = 0; wRow <= ModH7618DK_Main.gdtbTenpoC.Rows.Count - 1; wRow++)
 			{
 				// Each case shows the header label, the sub-label and the four value fields of one
 				// slot together, so a column is never partly visible.
@@ -274,13 +273,11 @@ namespace H7618DK
 			System.Data.DataTable tmpdt;
 			System.Data.DataTable dtbTitle = new System.Data.DataTable();
 			string strSort = " POSY ";
-			int i = 0;
+			int i = -1;
 
 			// 条件値格納用テーブルを新規作成
 			subdtbTitle_New_Set(ref dtbTitle);
 			// 検索条件格納処理
-			i = -1;
-
 			// i starts at -1 and is passed by ref, so after this call it holds whatever value
 			// Sub検索条件格納 leaves in it, and that value is passed on to Sub検索条件設定.
 			Sub検索条件格納(ref dtbTitle, ref i);
