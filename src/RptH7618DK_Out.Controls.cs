@@ -118,8 +118,8 @@ namespace H7618DK
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_Z;
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtMUkei_T;
         /// <summary>
-        /// The txtM_ series stops at 13, unlike the fifteen-member sets above. Code that builds
-        /// these names from a column index must not assume the same range here.
+        /// txtM_01 to 13 are declared here; txtM_14, txtM_15, txtM_Z and txtM_T are properties over
+        /// fields in RptH7618DK_Out.cs. The maker footer holds all fifteen, as GrpFMaker_Format expects.
         /// </summary>
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_01;
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtM_02;
