@@ -334,5 +334,3 @@ namespace H7618DK
         }
     }
 }
-
-#pragma warning restore 1591

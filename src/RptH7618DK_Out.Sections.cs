@@ -1,5 +1,3 @@
-#pragma warning disable 1591
-
 namespace H7618DK
 {
 	public partial class RptH7618DK_Out : GrapeCity.ActiveReports.SectionReport
