@@ -18,9 +18,9 @@ namespace H7618DK
 		private void subPrint_Tenpo_Syori()
 		{
 			// 明細欄の内容を全て見えないに設定 
-			lblHKosu_01.Visible = false;
 			// The hide pass must come before the loop; without it, a column left visible by an
 			// earlier run would stay visible when fewer stores are selected this time.
+			lblHKosu_01.Visible = false;
 			lblHKosu_02.Visible = false;
 			lblHKosu_03.Visible = false;
 			lblHKosu_04.Visible = false;
