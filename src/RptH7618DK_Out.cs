@@ -154,17 +154,15 @@ namespace H7618DK
         /// <summary>
         /// Counters and state held as instance fields rather than locals. Their values therefore
         /// persist for the life of this report object and carry from one section and page to the
-        /// next. They start at zero here, and mintMax also starts at zero by default because it has
-        /// no initializer. Nothing in these declarations resets them, so if the same instance is
-        /// run again, they start from wherever the last run left them.
+        /// next. mintI (the row cursor) and mintDetailCnt (the shading counter) go back to zero in
+        /// DataInitialize; mintMax is the row count taken in the constructor.
         /// </summary>
         int mintI = 0;
         int mintDetailCnt = 0;
 
         int mintMax;
         /// <summary>
-        /// This field is null until something assigns it. Any code that reads it before an
-        /// assignment will get null.
+        /// The gdtbMain row that FetchData is reading.
         /// </summary>
         System.Data.DataRow RowM;
 
