@@ -175,7 +175,7 @@ namespace H7618DK
 			int i;
 			int intTmp;
 			// The list starts with a single space, and every selected code gets " ," after it. For
-			// codes 1 and 5 the result is "  1 , 5 ,", trailing comma included.
+			// codes 1 and 5 the result is " 1 ,5 ,", trailing comma included.
 			string strTmp = " ";
 			bool blnALL = true;
 
