@@ -59,7 +59,7 @@ namespace H7618DK
         public static 帳票ヘッダー項目[] gudt帳票ヘッダー項目Data = new 帳票ヘッダー項目[5];
 
         // 初期設定
-        public static int gintIni会社, gintIni店舗, gintIni端末, gintInt複数起動, gintIniCSV_READ_Last, gintIniCSV_WRITE_Last;
+        public static int gintIni会社, gintIni店舗, gintIni端末, gintIni複数起動, gintIniCSV_READ_Last, gintIniCSV_WRITE_Last;
         public static string gstrIni名称, gstrIni端末名称, gstrIniオラクル, gstrIniCSV_READ_PATH, gstrIniCSV_READ_PATHLast;
         public static string gstrIniCSV_WRITE_PATH, gstrIniCSV_WRITE_PATHLast, gstrIniEXCEL_PATH, gstrIniPDF_PATH, gstrIniLOG_PATH, gstrIniLOG;
         public static long glngIni担当者;

@@ -98,7 +98,7 @@ namespace H7618DK
 
         private bool mblnTenpoFree_Get = false;
         private bool mblnMakerFree_Get = false;
-        private bool mblnkisetFree_Get = false;
+        private bool mblnKisetuFree_Get = false;
         /// <summary>
         /// Each field is one comma-separated definition line whose fields are read by position from
         /// index 1; index 0 is a placeholder.

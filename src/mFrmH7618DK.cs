@@ -95,7 +95,7 @@ namespace H7618DK
             ModH7618DK_Main.gintIni端末 = Conversions.ToInteger(ModH7618DK_Main.gobjCommDB.Xml初期設定.Xml端末);
             ModH7618DK_Main.gstrIni端末名称 = ModH7618DK_Main.gobjCommDB.Xml初期設定.Xml端末名称;
             ModH7618DK_Main.glngIni担当者 = Conversions.ToLong(ModH7618DK_Main.gobjCommDB.Xml初期設定.Xml担当者);
-            ModH7618DK_Main.gintInt複数起動 = Conversions.ToInteger(ModH7618DK_Main.gobjCommDB.Xml初期設定.Xml複数起動);
+            ModH7618DK_Main.gintIni複数起動 = Conversions.ToInteger(ModH7618DK_Main.gobjCommDB.Xml初期設定.Xml複数起動);
             ModH7618DK_Main.gstrIniオラクル = ModH7618DK_Main.gobjCommDB.Xml初期設定.Xmlオラクル;
             ModH7618DK_Main.gstrIniCSV_READ_PATH = ModH7618DK_Main.gobjCommDB.Xml初期設定.XmlCSV_READ_PATH;
             ModH7618DK_Main.gstrIniCSV_READ_PATHLast = ModH7618DK_Main.gobjCommDB.Xml初期設定.XmlCSV_READ_PATHLast;
@@ -998,9 +998,9 @@ namespace H7618DK
                         break;
                     case 105:
                         // 季節自由選択は初回のみ
-                        if (mblnkisetFree_Get == false) {
+                        if (mblnKisetuFree_Get == false) {
                             frm.Sub季節自由選択();
-                            mblnkisetFree_Get = true;
+                            mblnKisetuFree_Get = true;
                         }
                         break;
                 }
