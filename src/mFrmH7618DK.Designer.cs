@@ -17,7 +17,7 @@ namespace H7618DK
         {
             this.FormClosed += mFrmH7618DK_FormClosed;
             this.Load += mFrmH7618DK_Load;
-            this.Shown += FrmH7618DK_Shown;
+            this.Shown += mFrmH7618DK_Shown;
             // Mono ignores Close on a disabled form: once the screen has closed, close this form enabled.
             this.Shown += (sender, e) => { this.Enabled = true; this.Close(); };
             // Handlers are attached before InitializeComponent, so Load and Shown fire only after

@@ -151,7 +151,7 @@ namespace H7618DK
             mintBakGot_e = 105;
         }
 
-        private void FrmH7618DK_Shown(object sender, System.EventArgs e){
+        private void mFrmH7618DK_Shown(object sender, System.EventArgs e){
 
             int intI;
             Frmプリント範囲.mFrmプリント範囲 frmプリント範囲 = ModH7618DK_Main.gFrmプリント範囲;
